@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class EnergyManager : MonoBehaviour {
+	public static float RemainingSeconds;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class SwitchScreenScript : MonoBehaviour {
+	public static string Target;
+}
