@@ -1,19 +1,17 @@
-// A plain stand-in for the Unity engine: only the members that the game's scripts call.
-// The Android push service is not reached; its calls are recorded in AndroidJavaClass.Calls.
+// A plain stand-in for the Unity engine. Calls to Android are recorded in AndroidJavaClass.Calls.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine {
 	public class Object {
-		public static implicit operator bool(Object o) { return o != null; }
+		public static implicit operator bool(Object o) => o != null;
 		public static void DontDestroyOnLoad(Object target) {}
 	}
 
 	public class Component : Object {
 		public GameObject gameObject;
-		public Transform transform { get { return gameObject.transform; } }
-		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
+		public Transform transform => gameObject.transform;
 	}
 
 	public class MonoBehaviour : Component {
@@ -37,38 +35,29 @@ namespace UnityEngine {
 		public Transform transform = new Transform();
 
 		public GameObject() { all.Add(this); }
-
 		public void SetActive(bool value) { activeSelf = value; }
 
 		public T AddComponent<T>() where T : Component, new() {
-			T c = new T();
-			c.gameObject = this;
+			T c = new T { gameObject = this };
 			components.Add(c);
 			return c;
 		}
 
-		public T GetComponent<T>() {
-			foreach (Component c in components)
-				if (c is T t) return t;
-			return default;
-		}
+		public T GetComponent<T>() => (T)(object)components.Find(c => c is T);
 
-		// Calls the method, private ones too, on each component.
 		public void SendMessage(string methodName, object value = null) {
 			foreach (Component c in components) {
 				MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (m != null) m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value });
+				if (m != null) m.Invoke(c, value == null ? null : new[] { value });
 			}
 		}
 
-		public static GameObject FindGameObjectWithTag(string tag) {
-			return all.Find(g => g.activeSelf && g.tag == tag);
-		}
+		public static GameObject FindGameObjectWithTag(string tag) => all.Find(g => g.activeSelf && g.tag == tag);
 	}
 
 	public static class PlayerPrefs {
 		static Dictionary<string, int> ints = new Dictionary<string, int>();
-		public static int GetInt(string key, int defaultValue = 0) { return ints.TryGetValue(key, out int v) ? v : defaultValue; }
+		public static int GetInt(string key, int defaultValue = 0) => ints.TryGetValue(key, out int v) ? v : defaultValue;
 		public static void SetInt(string key, int value) { ints[key] = value; }
 	}
 
@@ -77,11 +66,8 @@ namespace UnityEngine {
 	public class AndroidJavaClass : AndroidJavaObject {
 		public static List<string> Calls = new List<string>();
 		string className;
-
 		public AndroidJavaClass(string className) { this.className = className; }
-
-		public T GetStatic<T>(string fieldName) { return default; }
-
+		public T GetStatic<T>(string fieldName) => default;
 		public void CallStatic(string methodName, params object[] args) {
 			Calls.Add(className + "." + methodName + "(" + string.Join(", ", args) + ")");
 		}
