@@ -1,4 +1,4 @@
-// The start: does the engine's part and prints what each job did; the tests build their scenes here.
+// The start: does the engine's part and prints what each job did.
 // Usage: dotnet run --project example -- COINS LEVEL FUEL_SECONDS
 using System;
 using System.Globalization;

@@ -30,8 +30,8 @@ public class BuyableTanks : MonoBehaviour {
 				{
 					BuyableCount++;
 				}
-				gunindex++;
 			}
+			gunindex++;
 		}
 		// Detail is optional, while text1 and bubble are always used.
 		if(detail)
@@ -49,7 +49,10 @@ public class BuyableTanks : MonoBehaviour {
 		else
 		{
 			text1.text = BuyableCount.ToString();
+			text1.gameObject.SetActive(true);
 			bubble.SetActive(true);
+			if(detail)
+				detail.gameObject.SetActive(true);
 		}
 	}
 }

@@ -65,11 +65,10 @@ namespace UnityEngine {
 
 	public class AndroidJavaClass : AndroidJavaObject {
 		public static List<string> Calls = new List<string>();
-		string className;
-		public AndroidJavaClass(string className) { this.className = className; }
+		public AndroidJavaClass(string className) {}
 		public T GetStatic<T>(string fieldName) => default;
 		public void CallStatic(string methodName, params object[] args) {
-			Calls.Add(className + "." + methodName + "(" + string.Join(", ", args) + ")");
+			Calls.Add(methodName + "(" + string.Join(", ", args) + ")");
 		}
 	}
 

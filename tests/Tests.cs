@@ -3,11 +3,11 @@ using Xunit;
 
 // One class, so that the tests run one at a time.
 public class Tests {
-	// Tank 2 is bought, tank 3 is not for sale and tank 6 costs 0.
+	// Tank 2 is bought, tank 3 costs 0 and tank 5 is not for sale.
 	static BuyableTanks Shop(int coins) {
-		STATCONSTANTS.gunCashGoldPrice[4] = 0;
+		STATCONSTANTS.gunCashGoldPrice[1] = 0;
 		for (int i = 2; i <= 6; i++) {
-			PlayerPrefs.SetInt("TankUnlocked" + i, i == 3 ? 0 : 1);
+			PlayerPrefs.SetInt("TankUnlocked" + i, i == 5 ? 0 : 1);
 			PlayerPrefs.SetInt("GunUnLocked" + i, i == 2 ? 1 : 0);
 		}
 		PlayerPrefs.SetInt("PlayerCoins", coins);
@@ -16,14 +16,16 @@ public class Tests {
 
 	[Fact]
 	public void ShopBadge() {
-		BuyableTanks shop = Shop(4000);
+		BuyableTanks shop = Shop(0);
+		Assert.False(shop.text1.gameObject.activeSelf || shop.bubble.activeSelf || shop.detail.gameObject.activeSelf);
+		PlayerPrefs.SetInt("PlayerCoins", 5000);
+		shop.UpdateBuyableCount();
+		Assert.True(shop.text1.gameObject.activeSelf && shop.bubble.activeSelf && shop.detail.gameObject.activeSelf);
 		Assert.Equal("1", shop.text1.text);
 		Assert.Equal("You can Unlock 1 new tanks in Shop!", shop.detail.text);
 		shop.detail = null;
 		shop.gameObject.SendMessage("Start");
 		Assert.Equal("1", shop.text1.text);
-		shop = Shop(0);
-		Assert.False(shop.text1.gameObject.activeSelf || shop.bubble.activeSelf || shop.detail.gameObject.activeSelf);
 	}
 
 	[Fact]
@@ -63,19 +65,17 @@ public class Tests {
 		Assert.False(env._Environment1.activeSelf || env._Environment2.activeSelf);
 	}
 
-	static string[] Calls() => AndroidJavaClass.Calls.ConvertAll(c => c.Substring(c.LastIndexOf('.') + 1)).ToArray();
-
 	[Fact]
 	public void FuelNotification() {
 		PlayerPrefs.SetInt("NotificationStatus", 1);
 		EnergyManager.RemainingSeconds = 90.5f;
 		GameObject fuel = Program.FuelService();
-		Assert.Equal(new[] { "StopService()", "appExit(90500, 172800, , , )", "StopService()" }, Calls());
+		Assert.Equal(new[] { "StopService()", "appExit(90500, 172800, , , )", "StopService()" }, AndroidJavaClass.Calls);
 		AndroidJavaClass.Calls.Clear();
 		EnergyManager.RemainingSeconds = 0;
 		fuel.SendMessage("OnApplicationPause", true);
 		PlayerPrefs.SetInt("NotificationStatus", 0);
 		fuel.SendMessage("OnApplicationPause", true);
-		Assert.Equal(new[] { "appExit(-2000, 172800, , , )" }, Calls());
+		Assert.Equal(new[] { "appExit(-2000, 172800, , , )" }, AndroidJavaClass.Calls);
 	}
 }
