@@ -18,13 +18,13 @@ public class BuyableTanks : MonoBehaviour {
 	public void UpdateBuyableCount()
 	{
 		BuyableCount = 0;
-		int cashbybar = Constants.getPlayerCoins();
+		int playerCoins = Constants.getPlayerCoins();
 		int gunindex = 2;
 		for (int i=0; i<5; i++)
 		{
 			int gunCost = STATCONSTANTS.gunCashGoldPrice[i];
 			// A zero price counts as not for sale, so that entry is skipped.
-			if(gunCost <= cashbybar && gunCost != 0)
+			if(gunCost <= playerCoins && gunCost != 0)
 			{
 				if(Constants.getIsGunUnLocked(gunindex)==false && Constants.IsTankUnlocked(gunindex))
 				{
